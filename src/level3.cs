@@ -50,9 +50,8 @@ public class level3 : MonoBehaviour {
         }
         else
         {
-            // After a win or fail imgWF turns toward 90 degrees on z, starting from this object's
-            // own angles.
-            imgWF.transform.eulerAngles = Vector3.Lerp(transform.eulerAngles, Vector3.forward * 90, Time.deltaTime);
+            // After a win or fail imgWF turns toward 90 degrees on z.
+            imgWF.transform.eulerAngles = Vector3.Lerp(imgWF.transform.eulerAngles, Vector3.forward * 90, Time.deltaTime);
         }
 	}
 }

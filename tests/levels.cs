@@ -19,6 +19,11 @@ public class levels {
             Frames(level, 1);
             Assert.Equal(x += move, level.imgWF.transform.position.x);
         }
+        gameController.instance.isFail = true;
+        Frames(level, 100);
+        float z = level.imgWF.transform.eulerAngles.z;
+        Frames(level, 100);
+        Assert.InRange(level.imgWF.transform.eulerAngles.z, z + 1, 89.9f);
     }
 
     [Theory]
