@@ -3,7 +3,7 @@ using Xunit;
 using static Program;
 
 // One class: the tests share static state, so they run one at a time.
-public class levels {
+public class levelTests {
 
     [Fact]
     public void level3PlaysBananaThenTiltMovesImgWF () {
