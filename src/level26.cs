@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class level26 : MonoBehaviour {
 
-    public UnityEngine.UI.Button btnPlay;
+    public Button btnPlay;
     public bool isEnter;
     public GameObject imgBird;
     private Vector3 startPos;
